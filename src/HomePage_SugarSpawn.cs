@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class HomePage_SugarSpawn : MonoBehaviour {
+    public GameObject sugar;
+    int x;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	    // Spawns once every seventh frame (x counts 1 to 7, then resets), so the rate follows the
+	    // frame rate.
+	    x++;
+	    if(x > 6){
+          Instantiate(sugar, this.transform.position, Quaternion.identity);
+          x = 0;
+         }
+	}
+}

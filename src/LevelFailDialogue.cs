@@ -1,0 +1,45 @@
+using UnityEngine;
+
+public class LevelFailDialogue : MonoBehaviour {
+
+  Animator anim;
+
+	void Awake()
+    {
+        Application.targetFrameRate = 40;
+    }
+	// Use this for initialization
+	void Start () {
+	  
+	  
+	  anim = GetComponent<Animator>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	   if(LevelFail_ButtonClick.myint == 2)
+	   {
+	     
+		 anim.speed = 1.0f; 
+		 
+	   }
+	}
+
+	/// <summary>
+	/// Freezes the animation and sets myint to 1 so the fail buttons accept a click.
+	/// </summary>
+	public void LevelFailDialogueMiddle(){
+	   
+	   LevelFail_ButtonClick.myint = 1;  
+	   anim.speed = 0.0f;  
+	}
+	
+	/// <summary>
+	/// myint 3 makes the clicked button load its scene.
+	/// </summary>
+	public void LevelFailDialogueRight(){
+	   
+	   LevelFail_ButtonClick.myint = 3;   
+	}
+
+}

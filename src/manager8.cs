@@ -1,0 +1,68 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Four cups: yellow, pink, blue and white. The level fails when supply is 0 and any counter is
+/// above 0.
+/// </summary>
+public class manager8 : MonoBehaviour {
+
+  	public GameObject yellowSugar;
+	public GameObject pinkSugar;
+	public GameObject blueSugar;
+	public GameObject whiteSugar;
+	private bool flag;
+	public static bool myflag;
+	yellowcupScript gm;
+	pinkcupScript gm1;
+	bluecupScript gm2;
+	whitecupScript gm3;
+	// Use this for initialization
+	void Start () {
+	
+	    gm = yellowSugar.GetComponentInChildren<yellowcupScript>(); 
+		gm1 = pinkSugar.GetComponentInChildren<pinkcupScript>(); 
+		gm2 = blueSugar.GetComponentInChildren<bluecupScript>(); 
+		gm3 = whiteSugar.GetComponentInChildren<whitecupScript>(); 
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	   if(Sugar_SpawnPint.mynumber == 0){
+ 	       if(gm.TextCounter > 0 || gm1.TextCounter > 0 || gm2.TextCounter > 0 || gm3.TextCounter > 0){		  
+		    if(!flag){
+		      Paused_ButtonClick.holdpausedButton = true;
+		      flag = true;
+		       myflag = true;
+		      StartCoroutine(fail());
+		   }
+		}
+	   }
+	   // Completion needs supply left and all four counters at 0. With supply and every counter at
+	   // 0, no outcome starts.
+	   if(Sugar_SpawnPint.mynumber > 0 && gm.TextCounter == 0 && gm1.TextCounter == 0 && gm2.TextCounter == 0 && gm3.TextCounter == 0 && !flag)
+		    {
+		   
+		     Paused_ButtonClick.holdpausedButton = true;
+		     flag = true;
+		    StartCoroutine(complete());
+		   }
+	}
+	
+	/// <summary>
+	/// Waits 2 seconds before LevelFail. myflag is static, is set only for a pending fail, and is
+	/// cleared here so the next scene does not see it.
+	/// </summary>
+	IEnumerator fail() {
+		yield return new WaitForSeconds(2);
+	  	Application.LoadLevel("LevelFail");	
+		flag = false;
+		myflag = false;
+	}
+	
+	IEnumerator complete() {
+		yield return new WaitForSeconds(1);
+	  	Application.LoadLevel("LevelComplete");
+		flag = false;
+	}
+}
