@@ -148,7 +148,7 @@ public class Sugar_SpawnPint : MonoBehaviour {
 		Quaternion rot = Quaternion.Euler(0,0,Random.Range(-20f,20f));
 
 		// Grains go under the scene object named SugarParent, which must exist.
-		GameObject gm = Instantiate(sugar,transform.position,rot) as GameObject;
+		GameObject gm = Instantiate(sugar,pos,rot) as GameObject;
 		
 		// sugar parent
 		gm.transform.parent = GameObject.Find("SugarParent").transform;

@@ -40,8 +40,8 @@ public class Yes_White : MonoBehaviour {
 		}
 		else if(wc.TextCounter > 0)
 		{
-			// Any of the eight manager flags marks failure and freezes white counting.
-			if(manager1.myflag || manager2.myflag || manager3.myflag || manager4.myflag || manager5.myflag || manager6.myflag || manager7.myflag || manager8.myflag)
+			// Any of the nine manager flags marks failure and freezes white counting.
+			if(manager1.myflag || manager2.myflag || manager3.myflag || manager4.myflag || manager5.myflag || manager6.myflag || manager7.myflag || manager8.myflag || manager9.myflag)
 			{
 				no.GetComponent<SpriteRenderer>().enabled = true;
 				isstopcounting = true;
