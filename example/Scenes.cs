@@ -17,8 +17,7 @@ public static class Scenes
 
 	public static void HomePage()
 	{
-		foreach (HomePage_ButtonClick.myEnum b in System.Enum.GetValues(typeof(HomePage_ButtonClick.myEnum)))
-			Child<HomePage_ButtonClick>(null, b.ToString()).select_Button = b;
+		Buttons<HomePage_ButtonClick, HomePage_ButtonClick.myEnum>(null, (b, choice) => b.select_Button = choice);
 		GameObject sound = Child<SoundButton>(null, "sound").gameObject;
 		sound.AddComponent<SpriteRenderer>();
 		sound.GetComponent<SoundButton>().sprites = new[] { new Sprite { name = "on" }, new Sprite { name = "off" } };
@@ -68,8 +67,7 @@ public static class Scenes
 
 		GameObject dialog = Dialog(PlayerLoop.Prefab("pauseDialog"), "pauseDialogueMiddle", "pauseDialogueRight");
 		dialog.AddComponent<PauseDialogue>();
-		foreach (PausedDialogue_ButtonClick.myenum b in System.Enum.GetValues(typeof(PausedDialogue_ButtonClick.myenum)))
-			Child<PausedDialogue_ButtonClick>(dialog, b.ToString()).select_Button = b;
+		Buttons<PausedDialogue_ButtonClick, PausedDialogue_ButtonClick.myenum>(dialog, (b, choice) => b.select_Button = choice);
 		Child<Paused_ButtonClick>(null, "pause").pausedDialog = dialog;
 	}
 
@@ -77,8 +75,7 @@ public static class Scenes
 	{
 		GameObject dialog = Dialog(new GameObject("dialog"), "levelDialogueMiddle", "levelDialogueRight");
 		dialog.AddComponent<LevelCompleteDialogue>();
-		foreach (LevelComplete_ButtonClick.myenum b in System.Enum.GetValues(typeof(LevelComplete_ButtonClick.myenum)))
-			Child<LevelComplete_ButtonClick>(dialog, b.ToString()).select_Button = b;
+		Buttons<LevelComplete_ButtonClick, LevelComplete_ButtonClick.myenum>(dialog, (b, choice) => b.select_Button = choice);
 	}
 
 	/// <summary>A clickable object (a box collider) with the behaviour T, under parent when one is given.</summary>
@@ -89,6 +86,13 @@ public static class Scenes
 			go.transform.parent = parent.transform;
 		go.AddComponent<BoxCollider>();
 		return go.AddComponent<T>();
+	}
+
+	/// <summary>Under parent, a button B for each choice of E, named by it; choose gives it its choice.</summary>
+	public static void Buttons<B, E>(GameObject parent, System.Action<B, E> choose) where B : Component
+	{
+		foreach (E choice in System.Enum.GetValues(typeof(E)))
+			choose(Child<B>(parent, choice.ToString()), choice);
 	}
 
 	/// <summary>A dialog whose clip stops at its middle event (0.5 s) and ends at its right event (1 s).</summary>
