@@ -44,7 +44,8 @@ public static class Program
 		return 0;
 	}
 
-	// Releases a press on the object once it takes clicks, then plays until the scene has loaded.
+	// Releases a press on the object each frame until the next scene has loaded; a dialog's
+	// buttons take the click once it has stopped.
 	static void Click(string name, string next)
 	{
 		for (int i = 0; scene != next; i++)
@@ -52,7 +53,7 @@ public static class Program
 			if (i > 1000)
 				throw new InvalidOperationException(next + " did not load");
 			Step();
-			if (GameObject.Find(name) != null && (LevelComplete_ButtonClick.myint == 1 || scene != "LevelComplete"))
+			if (GameObject.Find(name) != null)
 				PlayerLoop.Release(GameObject.Find(name));
 		}
 	}
