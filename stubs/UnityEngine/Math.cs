@@ -42,11 +42,6 @@ namespace UnityEngine
 			return HashCode.Combine(x, y, z);
 		}
 
-		public override string ToString()
-		{
-			return string.Format("({0:F2}, {1:F2}, {2:F2})", x, y, z);
-		}
-
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
 		{
 			return a + (b - a) * Mathf.Clamp01(t);
@@ -110,7 +105,7 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
-		public static float Clamp01(float t)
+		internal static float Clamp01(float t)
 		{
 			return t < 0 ? 0 : t > 1 ? 1 : t;
 		}

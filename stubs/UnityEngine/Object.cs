@@ -81,7 +81,7 @@ namespace UnityEngine
 			get { return active; }
 		}
 
-		public bool activeInHierarchy
+		internal bool activeInHierarchy
 		{
 			get { return active && ((object)transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
