@@ -94,14 +94,14 @@ namespace UnityEngine
 		public void SetActive(bool value)
 		{
 			active = value;
-			PlayerLoop.Wake();
+			PlayerLoop.Wake(this);
 		}
 
 		/// <summary>Adds a component; a behaviour on an active scene object gets Awake at once.</summary>
 		public T AddComponent<T>() where T : Component
 		{
 			T component = (T)Attach(typeof(T));
-			PlayerLoop.Wake();
+			PlayerLoop.Wake(this);
 			return component;
 		}
 
