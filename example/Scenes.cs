@@ -65,16 +65,14 @@ public static class Scenes
 		label.AddComponent<TextMesh>();
 		label.AddComponent<LevelTextRight>();
 
-		GameObject dialog = Dialog(PlayerLoop.Prefab("pauseDialog"), "pauseDialogueMiddle", "pauseDialogueRight");
-		dialog.AddComponent<PauseDialogue>();
+		GameObject dialog = Dialog<PauseDialogue>(PlayerLoop.Prefab("pauseDialog"), "pauseDialogueMiddle", "pauseDialogueRight");
 		Buttons<PausedDialogue_ButtonClick, PausedDialogue_ButtonClick.myenum>(dialog, (b, choice) => b.select_Button = choice);
 		Child<Paused_ButtonClick>(null, "pause").pausedDialog = dialog;
 	}
 
 	public static void LevelComplete()
 	{
-		GameObject dialog = Dialog(new GameObject("dialog"), "levelDialogueMiddle", "levelDialogueRight");
-		dialog.AddComponent<LevelCompleteDialogue>();
+		GameObject dialog = Dialog<LevelCompleteDialogue>(new GameObject("dialog"), "levelDialogueMiddle", "levelDialogueRight");
 		Buttons<LevelComplete_ButtonClick, LevelComplete_ButtonClick.myenum>(dialog, (b, choice) => b.select_Button = choice);
 	}
 
@@ -95,9 +93,10 @@ public static class Scenes
 			choose(Child<B>(parent, choice.ToString()), choice);
 	}
 
-	/// <summary>A dialog whose clip stops at its middle event (0.5 s) and ends at its right event (1 s).</summary>
-	public static GameObject Dialog(GameObject dialog, string middle, string right)
+	/// <summary>A dialog with its behaviour D, whose clip stops at its middle event (0.5 s) and ends at its right event (1 s).</summary>
+	public static GameObject Dialog<D>(GameObject dialog, string middle, string right) where D : Component
 	{
+		dialog.AddComponent<D>();
 		Animator clip = dialog.AddComponent<Animator>();
 		clip.events.Add(new AnimationEvent { time = 0.5f, functionName = middle });
 		clip.events.Add(new AnimationEvent { time = 1f, functionName = right });

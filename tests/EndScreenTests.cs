@@ -39,8 +39,7 @@ public class EndScreenTests : GameTest
 	{
 		PlayerLoop.AddScene("LevelFail", () =>
 		{
-			GameObject dialog = Scenes.Dialog(new GameObject("dialog"), "LevelFailDialogueMiddle", "LevelFailDialogueRight");
-			dialog.AddComponent<LevelFailDialogue>();
+			GameObject dialog = Scenes.Dialog<LevelFailDialogue>(new GameObject("dialog"), "LevelFailDialogueMiddle", "LevelFailDialogueRight");
 			Scenes.Buttons<LevelFail_ButtonClick, LevelFail_ButtonClick.myenum>(dialog, (b, choice) => b.select_Button = choice);
 		});
 		loadLevel.currentlevel = 6;

@@ -56,8 +56,7 @@ public class MenuTests : GameTest
 	{
 		PlayerLoop.AddScene("ExitPage", () =>
 		{
-			GameObject dialog = Scenes.Dialog(new GameObject("dialog"), "exitDialogue_Middle", "exitDialogue_Right");
-			dialog.AddComponent<ExitPageDialogueStop>();
+			GameObject dialog = Scenes.Dialog<ExitPageDialogueStop>(new GameObject("dialog"), "exitDialogue_Middle", "exitDialogue_Right");
 			Scenes.Buttons<ExitPage_ButtonClick, ExitPage_ButtonClick.myenum>(dialog, (b, choice) => b.select_Button = choice);
 		});
 		PlayerLoop.Load("ExitPage");
