@@ -148,10 +148,10 @@ public class Sugar_SpawnPint : MonoBehaviour {
 		Quaternion rot = Quaternion.Euler(0,0,Random.Range(-20f,20f));
 
 		// Grains go under the scene object named SugarParent, which must exist.
-		GameObject gm = Instantiate(sugar,pos,rot) as GameObject;
+		GameObject grain = Instantiate(sugar,pos,rot) as GameObject;
 		
 		// sugar parent
-		gm.transform.parent = GameObject.Find("SugarParent").transform;
+		grain.transform.parent = GameObject.Find("SugarParent").transform;
 		
 		// One per grain: 300 grains at level 1 take at least 30 seconds to reach 0.
 		mynumber--;

@@ -8,7 +8,7 @@ public class Yes_Pink : MonoBehaviour {
 	private GameObject txt;
 	private GameObject yes;
 	private GameObject no;
-	private pinkcupScript wc;
+	private pinkcupScript pc;
 	private GameObject plane;
 
 	public static bool isstopcounting;
@@ -22,7 +22,7 @@ public class Yes_Pink : MonoBehaviour {
 		no.GetComponent<SpriteRenderer>().enabled  = false;
 		
 		txt = gameObject.transform.FindChild("Text").gameObject;
-		wc = txt.GetComponent<pinkcupScript>();
+		pc = txt.GetComponent<pinkcupScript>();
 
 		plane = gameObject.transform.FindChild("Plane").gameObject;
 		plane.SetActive(false);
@@ -31,12 +31,12 @@ public class Yes_Pink : MonoBehaviour {
 	void Update()
 	{
 		// A full cup reveals the plane and the tick.
-		if(wc.TextCounter == 0)
+		if(pc.TextCounter == 0)
 		{
 			plane.SetActive(true);
 			yes.GetComponent<SpriteRenderer>().enabled = true;
 		}
-		else if(wc.TextCounter > 0)
+		else if(pc.TextCounter > 0)
 		{
 			// Any of the eight manager flags marks failure and freezes pink counting.
 			if(manager1.myflag || manager2.myflag || manager3.myflag || manager4.myflag || manager5.myflag || manager6.myflag || manager7.myflag || manager8.myflag)

@@ -8,7 +8,7 @@ public class Yes_Yellow : MonoBehaviour {
 	private GameObject txt;
 	private GameObject yes;
 	private GameObject no;
-	private yellowcupScript wc;
+	private yellowcupScript yc;
 	private GameObject plane;
 
 	public static bool isstopcounting;
@@ -22,7 +22,7 @@ public class Yes_Yellow : MonoBehaviour {
 		no.GetComponent<SpriteRenderer>().enabled  = false;
 
 		txt = gameObject.transform.FindChild("Text").gameObject;
-		wc = txt.GetComponent<yellowcupScript>();
+		yc = txt.GetComponent<yellowcupScript>();
 
 		plane = gameObject.transform.FindChild("Plane").gameObject;
 		plane.SetActive(false);	
@@ -31,12 +31,12 @@ public class Yes_Yellow : MonoBehaviour {
 	void Update()
 	{
 		// A full cup reveals the plane and the tick.
-		if(wc.TextCounter == 0)
+		if(yc.TextCounter == 0)
 		{
 			plane.SetActive(true);
 			yes.GetComponent<SpriteRenderer>().enabled = true;
 		}
-		else if(wc.TextCounter > 0)
+		else if(yc.TextCounter > 0)
 		{
 			// Any of the eight manager flags marks failure and freezes yellow counting.
 			if(manager1.myflag || manager2.myflag || manager3.myflag || manager4.myflag || manager5.myflag || manager6.myflag || manager7.myflag || manager8.myflag)

@@ -9,13 +9,13 @@ public class manager1 : MonoBehaviour {
 
   	public GameObject whiteSugar;
 	private bool flag;
-	private whitecupScript gm;
+	private whitecupScript cup;
 	public static bool myflag;
 
 	// Use this for initialization
 	void Start () {
 	
-	    gm = whiteSugar.GetComponentInChildren<whitecupScript>(); 
+	    cup = whiteSugar.GetComponentInChildren<whitecupScript>(); 
 	}
 	
 	// Update is called once per frame
@@ -23,7 +23,7 @@ public class manager1 : MonoBehaviour {
 	    
 		// flag makes each outcome start only once. If supply and counter are both 0, neither
 		// branch fires.
-		if(Sugar_SpawnPint.mynumber == 0 && gm.TextCounter > 0 && !flag){
+		if(Sugar_SpawnPint.mynumber == 0 && cup.TextCounter > 0 && !flag){
 		   
 		   Paused_ButtonClick.holdpausedButton = true;
 		   flag = true;
@@ -31,7 +31,7 @@ public class manager1 : MonoBehaviour {
 		   StartCoroutine(fail());
 		}
 		
-		if(Sugar_SpawnPint.mynumber > 0 && gm.TextCounter == 0 && !flag){
+		if(Sugar_SpawnPint.mynumber > 0 && cup.TextCounter == 0 && !flag){
 		   
 		   Paused_ButtonClick.holdpausedButton = true;
 		   flag = true;

@@ -10,15 +10,15 @@ public class manager2 : MonoBehaviour {
 	public GameObject whiteSugar1;
 	private bool flag;
 	
-	private whitecupScript gm; 
-	private whitecupScript gm1; 
+	private whitecupScript cup; 
+	private whitecupScript cup1; 
 	public static bool myflag;
 	
 	// Use this for initialization
 	void Start () {
 	
-	    gm = whiteSugar.GetComponentInChildren<whitecupScript>(); 
-		gm1 = whiteSugar1.GetComponentInChildren<whitecupScript>(); 
+	    cup = whiteSugar.GetComponentInChildren<whitecupScript>(); 
+		cup1 = whiteSugar1.GetComponentInChildren<whitecupScript>(); 
 	}
 	
 	
@@ -27,7 +27,7 @@ public class manager2 : MonoBehaviour {
 	void Update () {
 	
 	    if(Sugar_SpawnPint.mynumber == 0){
- 	       if(gm.TextCounter > 0 || gm1.TextCounter > 0){		  
+ 	       if(cup.TextCounter > 0 || cup1.TextCounter > 0){		  
 		    if(!flag){
 		      Paused_ButtonClick.holdpausedButton = true;
 		      flag = true;
@@ -38,7 +38,7 @@ public class manager2 : MonoBehaviour {
 	   }
 	   // Completion needs supply left and both cup counters at 0. Both at 0 together with supply 0
 	   // starts neither outcome.
-	   if(Sugar_SpawnPint.mynumber > 0 && gm.TextCounter == 0 && gm1.TextCounter == 0 && !flag)
+	   if(Sugar_SpawnPint.mynumber > 0 && cup.TextCounter == 0 && cup1.TextCounter == 0 && !flag)
 		    {
 		   
 		     Paused_ButtonClick.holdpausedButton = true;

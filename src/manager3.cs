@@ -10,21 +10,21 @@ public class manager3 : MonoBehaviour {
 	public GameObject pinkSugar;
 	private bool flag;
 	public static bool myflag;
-	yellowcupScript gm;
-	pinkcupScript gm1;
+	yellowcupScript cup;
+	pinkcupScript cup1;
 	
 	// Use this for initialization
 	void Start () {
 	
-	    gm = yellowSugar.GetComponentInChildren<yellowcupScript>(); 
-		gm1 = pinkSugar.GetComponentInChildren<pinkcupScript>(); 
+	    cup = yellowSugar.GetComponentInChildren<yellowcupScript>(); 
+		cup1 = pinkSugar.GetComponentInChildren<pinkcupScript>(); 
 	}
 	
 	// Update is called once per frame
 	void Update () {
 	
 	    if(Sugar_SpawnPint.mynumber == 0){
- 	       if(gm.TextCounter > 0 || gm1.TextCounter > 0){		  
+ 	       if(cup.TextCounter > 0 || cup1.TextCounter > 0){		  
 		    if(!flag){
 		      Paused_ButtonClick.holdpausedButton = true;
 		      flag = true;
@@ -35,7 +35,7 @@ public class manager3 : MonoBehaviour {
 	   }
 	   // Completion needs supply left and both counters at 0. If every value is 0, neither branch
 	   // fires.
-	   if(Sugar_SpawnPint.mynumber > 0 && gm.TextCounter == 0 && gm1.TextCounter == 0 && !flag)
+	   if(Sugar_SpawnPint.mynumber > 0 && cup.TextCounter == 0 && cup1.TextCounter == 0 && !flag)
 		    {
 		   
 		     Paused_ButtonClick.holdpausedButton = true;

@@ -12,21 +12,21 @@ public class manager4 : MonoBehaviour {
 	public GameObject blueSugar;
 	private bool flag;
 	public static bool myflag;
-	yellowcupScript gm;
-	pinkcupScript gm1;
-	bluecupScript gm2;
+	yellowcupScript cup;
+	pinkcupScript cup1;
+	bluecupScript cup2;
 	// Use this for initialization
 	void Start () {
 	
-	    gm = yellowSugar.GetComponentInChildren<yellowcupScript>(); 
-		gm1 = pinkSugar.GetComponentInChildren<pinkcupScript>(); 
-		gm2 = blueSugar.GetComponentInChildren<bluecupScript>(); 
+	    cup = yellowSugar.GetComponentInChildren<yellowcupScript>(); 
+		cup1 = pinkSugar.GetComponentInChildren<pinkcupScript>(); 
+		cup2 = blueSugar.GetComponentInChildren<bluecupScript>(); 
 	}
 	
 	// Update is called once per frame
 	void Update () {
 	   if(Sugar_SpawnPint.mynumber == 0){
- 	       if(gm.TextCounter > 0 || gm1.TextCounter > 0 || gm2.TextCounter > 0){		  
+ 	       if(cup.TextCounter > 0 || cup1.TextCounter > 0 || cup2.TextCounter > 0){		  
 		    if(!flag){
 		      Paused_ButtonClick.holdpausedButton = true;
 		      flag = true;
@@ -37,7 +37,7 @@ public class manager4 : MonoBehaviour {
 	   }
 	   // Completion needs supply above 0 and all three counters at 0. flag stops either outcome
 	   // from starting twice.
-	   if(Sugar_SpawnPint.mynumber > 0 && gm.TextCounter == 0 && gm1.TextCounter == 0 && gm2.TextCounter == 0 && !flag)
+	   if(Sugar_SpawnPint.mynumber > 0 && cup.TextCounter == 0 && cup1.TextCounter == 0 && cup2.TextCounter == 0 && !flag)
 		    {
 		   
 		     Paused_ButtonClick.holdpausedButton = true;

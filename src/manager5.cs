@@ -10,20 +10,20 @@ public class manager5 : MonoBehaviour {
 	public GameObject blueSugar;
 	private bool flag;
 	public static bool myflag;
-	whitecupScript gm;
-	bluecupScript gm1;
+	whitecupScript cup;
+	bluecupScript cup1;
 	// Use this for initialization
 	void Start () {
 	
-	    gm = whiteSugar.GetComponentInChildren<whitecupScript>(); 
-		gm1 = blueSugar.GetComponentInChildren<bluecupScript>(); 
+	    cup = whiteSugar.GetComponentInChildren<whitecupScript>(); 
+		cup1 = blueSugar.GetComponentInChildren<bluecupScript>(); 
 	}
 	
 	// Update is called once per frame
 	void Update () {
 	
 	    if(Sugar_SpawnPint.mynumber == 0){
- 	       if(gm.TextCounter > 0 || gm1.TextCounter > 0){		  
+ 	       if(cup.TextCounter > 0 || cup1.TextCounter > 0){		  
 		    if(!flag){
 		      Paused_ButtonClick.holdpausedButton = true;
 		      flag = true;
@@ -34,7 +34,7 @@ public class manager5 : MonoBehaviour {
 	   }
 	   // Completion needs supply left and both counters at 0. With everything at 0, neither branch
 	   // fires.
-	   if(Sugar_SpawnPint.mynumber > 0 && gm.TextCounter == 0 && gm1.TextCounter == 0 && !flag)
+	   if(Sugar_SpawnPint.mynumber > 0 && cup.TextCounter == 0 && cup1.TextCounter == 0 && !flag)
 		    {
 		   
 		     Paused_ButtonClick.holdpausedButton = true;

@@ -10,20 +10,20 @@ public class manager7 : MonoBehaviour {
 	public GameObject blueSugar;
 	private bool flag;
 	public static bool myflag;
-	yellowcupScript gm;
-	bluecupScript gm2;
+	yellowcupScript cup;
+	bluecupScript cup2;
 	// Use this for initialization
 	void Start () {
 	
-	    gm = yellowSugar.GetComponentInChildren<yellowcupScript>(); 
-		gm2 = blueSugar.GetComponentInChildren<bluecupScript>(); 
+	    cup = yellowSugar.GetComponentInChildren<yellowcupScript>(); 
+		cup2 = blueSugar.GetComponentInChildren<bluecupScript>(); 
 	}
 	
 	// Update is called once per frame
 	void Update () {
 	
 	    if(Sugar_SpawnPint.mynumber == 0){
- 	       if(gm.TextCounter > 0 || gm2.TextCounter > 0){		  
+ 	       if(cup.TextCounter > 0 || cup2.TextCounter > 0){		  
 		    if(!flag){
 		      Paused_ButtonClick.holdpausedButton = true;
 		      flag = true;
@@ -34,7 +34,7 @@ public class manager7 : MonoBehaviour {
 	   }
 	   // Completion needs supply above 0 and both counters at 0. If everything is at 0, neither
 	   // branch fires.
-	   if(Sugar_SpawnPint.mynumber > 0 && gm.TextCounter == 0 && gm2.TextCounter == 0 && !flag)
+	   if(Sugar_SpawnPint.mynumber > 0 && cup.TextCounter == 0 && cup2.TextCounter == 0 && !flag)
 		    {
 		      Paused_ButtonClick.holdpausedButton = true;
 		      flag = true;

@@ -13,23 +13,23 @@ public class manager8 : MonoBehaviour {
 	public GameObject whiteSugar;
 	private bool flag;
 	public static bool myflag;
-	yellowcupScript gm;
-	pinkcupScript gm1;
-	bluecupScript gm2;
-	whitecupScript gm3;
+	yellowcupScript cup;
+	pinkcupScript cup1;
+	bluecupScript cup2;
+	whitecupScript cup3;
 	// Use this for initialization
 	void Start () {
 	
-	    gm = yellowSugar.GetComponentInChildren<yellowcupScript>(); 
-		gm1 = pinkSugar.GetComponentInChildren<pinkcupScript>(); 
-		gm2 = blueSugar.GetComponentInChildren<bluecupScript>(); 
-		gm3 = whiteSugar.GetComponentInChildren<whitecupScript>(); 
+	    cup = yellowSugar.GetComponentInChildren<yellowcupScript>(); 
+		cup1 = pinkSugar.GetComponentInChildren<pinkcupScript>(); 
+		cup2 = blueSugar.GetComponentInChildren<bluecupScript>(); 
+		cup3 = whiteSugar.GetComponentInChildren<whitecupScript>(); 
 	}
 	
 	// Update is called once per frame
 	void Update () {
 	   if(Sugar_SpawnPint.mynumber == 0){
- 	       if(gm.TextCounter > 0 || gm1.TextCounter > 0 || gm2.TextCounter > 0 || gm3.TextCounter > 0){		  
+ 	       if(cup.TextCounter > 0 || cup1.TextCounter > 0 || cup2.TextCounter > 0 || cup3.TextCounter > 0){		  
 		    if(!flag){
 		      Paused_ButtonClick.holdpausedButton = true;
 		      flag = true;
@@ -40,7 +40,7 @@ public class manager8 : MonoBehaviour {
 	   }
 	   // Completion needs supply left and all four counters at 0. With supply and every counter at
 	   // 0, no outcome starts.
-	   if(Sugar_SpawnPint.mynumber > 0 && gm.TextCounter == 0 && gm1.TextCounter == 0 && gm2.TextCounter == 0 && gm3.TextCounter == 0 && !flag)
+	   if(Sugar_SpawnPint.mynumber > 0 && cup.TextCounter == 0 && cup1.TextCounter == 0 && cup2.TextCounter == 0 && cup3.TextCounter == 0 && !flag)
 		    {
 		   
 		     Paused_ButtonClick.holdpausedButton = true;

@@ -13,18 +13,18 @@ public class manager9 : MonoBehaviour {
 	public GameObject whiteSugar3;
 	private bool flag;
 	
-	private whitecupScript gm; 
-	private whitecupScript gm1; 
-	private whitecupScript gm2; 
-	private whitecupScript gm3; 
+	private whitecupScript cup; 
+	private whitecupScript cup1; 
+	private whitecupScript cup2; 
+	private whitecupScript cup3; 
     public static bool myflag;
 	// Use this for initialization
 	void Start () {
 	
-	    gm = whiteSugar.GetComponentInChildren<whitecupScript>(); 
-		gm1 = whiteSugar1.GetComponentInChildren<whitecupScript>(); 
-		gm2 = whiteSugar2.GetComponentInChildren<whitecupScript>(); 
-		gm3 = whiteSugar3.GetComponentInChildren<whitecupScript>(); 
+	    cup = whiteSugar.GetComponentInChildren<whitecupScript>(); 
+		cup1 = whiteSugar1.GetComponentInChildren<whitecupScript>(); 
+		cup2 = whiteSugar2.GetComponentInChildren<whitecupScript>(); 
+		cup3 = whiteSugar3.GetComponentInChildren<whitecupScript>(); 
 		
 		
 	}
@@ -33,7 +33,7 @@ public class manager9 : MonoBehaviour {
 	void Update () {
 	
 	    if(Sugar_SpawnPint.mynumber == 0){
- 	       if(gm.TextCounter > 0 || gm1.TextCounter > 0 || gm2.TextCounter > 0 || gm3.TextCounter > 0){		  
+ 	       if(cup.TextCounter > 0 || cup1.TextCounter > 0 || cup2.TextCounter > 0 || cup3.TextCounter > 0){		  
 		    if(!flag){
 		      Paused_ButtonClick.holdpausedButton = true;
 		      flag = true;
@@ -44,7 +44,7 @@ public class manager9 : MonoBehaviour {
 	   }
 	   // Completion needs supply above 0 and all four counters at 0. If everything is 0 at once,
 	   // neither branch fires, and flag keeps each outcome to one start.
-	   if(Sugar_SpawnPint.mynumber > 0 && gm.TextCounter == 0 && gm1.TextCounter == 0 && gm2.TextCounter == 0 && gm3.TextCounter == 0 && !flag)
+	   if(Sugar_SpawnPint.mynumber > 0 && cup.TextCounter == 0 && cup1.TextCounter == 0 && cup2.TextCounter == 0 && cup3.TextCounter == 0 && !flag)
 		    {
 		   
 		     Paused_ButtonClick.holdpausedButton = true;
