@@ -12,7 +12,7 @@ public class Sugar_SpawnPint : MonoBehaviour {
 	/// <summary>
 	/// Static grains left to pour. The counter display reads it, and it outlives scene loads.
 	/// </summary>
-	public static int mynumber;
+	public static int sugarLeft;
 	/// <summary>
 	/// A level that appears in none of the lists keeps the count left over from the previous scene.
 	/// </summary>
@@ -46,7 +46,7 @@ public class Sugar_SpawnPint : MonoBehaviour {
 		   || loadLevel.currentlevel == 70
 		   || loadLevel.currentlevel == 74)
 		{
-			mynumber = 300;
+			sugarLeft = 300;
 		}
 		// levels with 400 sugars
 		else if(loadLevel.currentlevel == 4 
@@ -81,7 +81,7 @@ public class Sugar_SpawnPint : MonoBehaviour {
 		   || loadLevel.currentlevel == 73
 		   || loadLevel.currentlevel == 75)
 		{
-			mynumber = 400;
+			sugarLeft = 400;
 		}
 		// levels with 500 sugars
 		else if(loadLevel.currentlevel == 9 
@@ -95,7 +95,7 @@ public class Sugar_SpawnPint : MonoBehaviour {
 		   || loadLevel.currentlevel == 65
 		   || loadLevel.currentlevel == 71)
 		{
-			mynumber = 500;
+			sugarLeft = 500;
 		}
 		// levels with 600 sugars
 		else if(loadLevel.currentlevel == 12 
@@ -106,12 +106,12 @@ public class Sugar_SpawnPint : MonoBehaviour {
 		   || loadLevel.currentlevel == 37
 		   || loadLevel.currentlevel == 42)
 		{
-			mynumber = 600;
+			sugarLeft = 600;
 		}
 		// level 50 only: 90 sugars
 		else if (loadLevel.currentlevel == 50) 
 		{
-			mynumber = 90;
+			sugarLeft = 90;
 		}
 
 	}
@@ -121,7 +121,7 @@ public class Sugar_SpawnPint : MonoBehaviour {
 		if(!Paused_ButtonClick.isgamePaused)
 		{
 			// Pouring stops once the count reaches zero.
-			if(mynumber>0)
+			if(sugarLeft>0)
 			{
 				// flag keeps only one coroutine pending, so grains come at most once every 0.1 s,
 				// whatever the fixed timestep.
@@ -154,7 +154,7 @@ public class Sugar_SpawnPint : MonoBehaviour {
 		grain.transform.parent = GameObject.Find("SugarParent").transform;
 		
 		// One per grain: 300 grains at level 1 take at least 30 seconds to reach 0.
-		mynumber--;
+		sugarLeft--;
 		
 		flag=false;
 	}

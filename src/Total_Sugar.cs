@@ -14,6 +14,6 @@ public class Total_Sugar : MonoBehaviour {
 	void Update()
 	{
 		// the number of remained sugar
-		tm.text = Sugar_SpawnPint.mynumber.ToString();	
+		tm.text = Sugar_SpawnPint.sugarLeft.ToString();	
 	}
 }

@@ -23,7 +23,7 @@ public class manager1 : MonoBehaviour {
 	    
 		// flag makes each outcome start only once. If supply and counter are both 0, neither
 		// branch fires.
-		if(Sugar_SpawnPint.mynumber == 0 && cup.TextCounter > 0 && !flag){
+		if(Sugar_SpawnPint.sugarLeft == 0 && cup.TextCounter > 0 && !flag){
 		   
 		   Paused_ButtonClick.holdpausedButton = true;
 		   flag = true;
@@ -31,7 +31,7 @@ public class manager1 : MonoBehaviour {
 		   StartCoroutine(fail());
 		}
 		
-		if(Sugar_SpawnPint.mynumber > 0 && cup.TextCounter == 0 && !flag){
+		if(Sugar_SpawnPint.sugarLeft > 0 && cup.TextCounter == 0 && !flag){
 		   
 		   Paused_ButtonClick.holdpausedButton = true;
 		   flag = true;

@@ -26,7 +26,7 @@ public class manager2 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-	    if(Sugar_SpawnPint.mynumber == 0){
+	    if(Sugar_SpawnPint.sugarLeft == 0){
  	       if(cup.TextCounter > 0 || cup1.TextCounter > 0){		  
 		    if(!flag){
 		      Paused_ButtonClick.holdpausedButton = true;
@@ -38,7 +38,7 @@ public class manager2 : MonoBehaviour {
 	   }
 	   // Completion needs supply left and both cup counters at 0. Both at 0 together with supply 0
 	   // starts neither outcome.
-	   if(Sugar_SpawnPint.mynumber > 0 && cup.TextCounter == 0 && cup1.TextCounter == 0 && !flag)
+	   if(Sugar_SpawnPint.sugarLeft > 0 && cup.TextCounter == 0 && cup1.TextCounter == 0 && !flag)
 		    {
 		   
 		     Paused_ButtonClick.holdpausedButton = true;

@@ -23,7 +23,7 @@ public class manager3 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-	    if(Sugar_SpawnPint.mynumber == 0){
+	    if(Sugar_SpawnPint.sugarLeft == 0){
  	       if(cup.TextCounter > 0 || cup1.TextCounter > 0){		  
 		    if(!flag){
 		      Paused_ButtonClick.holdpausedButton = true;
@@ -35,7 +35,7 @@ public class manager3 : MonoBehaviour {
 	   }
 	   // Completion needs supply left and both counters at 0. If every value is 0, neither branch
 	   // fires.
-	   if(Sugar_SpawnPint.mynumber > 0 && cup.TextCounter == 0 && cup1.TextCounter == 0 && !flag)
+	   if(Sugar_SpawnPint.sugarLeft > 0 && cup.TextCounter == 0 && cup1.TextCounter == 0 && !flag)
 		    {
 		   
 		     Paused_ButtonClick.holdpausedButton = true;

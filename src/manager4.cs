@@ -25,7 +25,7 @@ public class manager4 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	   if(Sugar_SpawnPint.mynumber == 0){
+	   if(Sugar_SpawnPint.sugarLeft == 0){
  	       if(cup.TextCounter > 0 || cup1.TextCounter > 0 || cup2.TextCounter > 0){		  
 		    if(!flag){
 		      Paused_ButtonClick.holdpausedButton = true;
@@ -37,7 +37,7 @@ public class manager4 : MonoBehaviour {
 	   }
 	   // Completion needs supply above 0 and all three counters at 0. flag stops either outcome
 	   // from starting twice.
-	   if(Sugar_SpawnPint.mynumber > 0 && cup.TextCounter == 0 && cup1.TextCounter == 0 && cup2.TextCounter == 0 && !flag)
+	   if(Sugar_SpawnPint.sugarLeft > 0 && cup.TextCounter == 0 && cup1.TextCounter == 0 && cup2.TextCounter == 0 && !flag)
 		    {
 		   
 		     Paused_ButtonClick.holdpausedButton = true;

@@ -19,7 +19,7 @@ public class manager6 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-	    if(Sugar_SpawnPint.mynumber == 0 && cup.TextCounter > 0){
+	    if(Sugar_SpawnPint.sugarLeft == 0 && cup.TextCounter > 0){
 		   
 		   if(!flag){
 		      Paused_ButtonClick.holdpausedButton = true;
@@ -30,7 +30,7 @@ public class manager6 : MonoBehaviour {
 		}
 		
 	    // Completion needs supply left and the counter at 0. flag keeps each outcome to one start.
-	    if(Sugar_SpawnPint.mynumber > 0 && cup.TextCounter == 0 && !flag)
+	    if(Sugar_SpawnPint.sugarLeft > 0 && cup.TextCounter == 0 && !flag)
 		    {
 		      Paused_ButtonClick.holdpausedButton = true;
 		      flag = true;

@@ -28,7 +28,7 @@ public class manager8 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	   if(Sugar_SpawnPint.mynumber == 0){
+	   if(Sugar_SpawnPint.sugarLeft == 0){
  	       if(cup.TextCounter > 0 || cup1.TextCounter > 0 || cup2.TextCounter > 0 || cup3.TextCounter > 0){		  
 		    if(!flag){
 		      Paused_ButtonClick.holdpausedButton = true;
@@ -40,7 +40,7 @@ public class manager8 : MonoBehaviour {
 	   }
 	   // Completion needs supply left and all four counters at 0. With supply and every counter at
 	   // 0, no outcome starts.
-	   if(Sugar_SpawnPint.mynumber > 0 && cup.TextCounter == 0 && cup1.TextCounter == 0 && cup2.TextCounter == 0 && cup3.TextCounter == 0 && !flag)
+	   if(Sugar_SpawnPint.sugarLeft > 0 && cup.TextCounter == 0 && cup1.TextCounter == 0 && cup2.TextCounter == 0 && cup3.TextCounter == 0 && !flag)
 		    {
 		   
 		     Paused_ButtonClick.holdpausedButton = true;

@@ -32,7 +32,7 @@ public class manager9 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-	    if(Sugar_SpawnPint.mynumber == 0){
+	    if(Sugar_SpawnPint.sugarLeft == 0){
  	       if(cup.TextCounter > 0 || cup1.TextCounter > 0 || cup2.TextCounter > 0 || cup3.TextCounter > 0){		  
 		    if(!flag){
 		      Paused_ButtonClick.holdpausedButton = true;
@@ -44,7 +44,7 @@ public class manager9 : MonoBehaviour {
 	   }
 	   // Completion needs supply above 0 and all four counters at 0. If everything is 0 at once,
 	   // neither branch fires, and flag keeps each outcome to one start.
-	   if(Sugar_SpawnPint.mynumber > 0 && cup.TextCounter == 0 && cup1.TextCounter == 0 && cup2.TextCounter == 0 && cup3.TextCounter == 0 && !flag)
+	   if(Sugar_SpawnPint.sugarLeft > 0 && cup.TextCounter == 0 && cup1.TextCounter == 0 && cup2.TextCounter == 0 && cup3.TextCounter == 0 && !flag)
 		    {
 		   
 		     Paused_ButtonClick.holdpausedButton = true;

@@ -70,7 +70,7 @@ public class CupTests : GameTest
 		PlayerLoop.Load("playPage1");
 		Frames(1);
 		Assert.False(Paused_ButtonClick.holdpausedButton);
-		Sugar_SpawnPint.mynumber = 1;
+		Sugar_SpawnPint.sugarLeft = 1;
 		Frames(10);
 		Assert.True(manager1.myflag);
 		Assert.True(Paused_ButtonClick.holdpausedButton);
@@ -93,7 +93,7 @@ public class CupTests : GameTest
 		manager.whiteSugar1 = cups[1];
 		manager.whiteSugar2 = cups[2];
 		manager.whiteSugar3 = cups[3];
-		Sugar_SpawnPint.mynumber = 0;
+		Sugar_SpawnPint.sugarLeft = 0;
 		Frames(2);
 		Assert.True(manager9.myflag);
 		Assert.True(cups[2].transform.FindChild("No").GetComponent<SpriteRenderer>().enabled);

@@ -62,7 +62,7 @@ public class PlayTests : GameTest
 			loadLevel.currentlevel = level;
 			PlayerLoop.Load("playPage" + level);
 			Frames(1);
-			Assert.Equal(supply, Sugar_SpawnPint.mynumber);
+			Assert.Equal(supply, Sugar_SpawnPint.sugarLeft);
 			if (level < 50)
 				Assert.Equal(1f, Find("sugarBar").GetComponent<UISlider>().value);
 		}
@@ -80,19 +80,19 @@ public class PlayTests : GameTest
 		}
 		Assert.InRange(grains, 14, 20);
 		Assert.True(spots.Count > 1);
-		Assert.Equal(90 - grains, Sugar_SpawnPint.mynumber);
+		Assert.Equal(90 - grains, Sugar_SpawnPint.sugarLeft);
 		Assert.Equal((90 - grains).ToString(), Find("total").GetComponent<TextMesh>().text);
 
 		Paused_ButtonClick.isgamePaused = true;
 		Frames(10);
-		int paused = Sugar_SpawnPint.mynumber;
+		int paused = Sugar_SpawnPint.sugarLeft;
 		Frames(50);
-		Assert.Equal(paused, Sugar_SpawnPint.mynumber);
+		Assert.Equal(paused, Sugar_SpawnPint.sugarLeft);
 		Paused_ButtonClick.isgamePaused = false;
-		for (int i = 0; i < 1000 && Sugar_SpawnPint.mynumber > 0; i++)
+		for (int i = 0; i < 1000 && Sugar_SpawnPint.sugarLeft > 0; i++)
 			Frames(1);
 		Frames(20);
-		Assert.Equal(0, Sugar_SpawnPint.mynumber);
+		Assert.Equal(0, Sugar_SpawnPint.sugarLeft);
 		Assert.Equal("0", Find("total").GetComponent<TextMesh>().text);
 	}
 
@@ -148,7 +148,7 @@ public class PlayTests : GameTest
 		Find("pauseDialog(Clone)").name = "dialog";
 		Assert.Null(Find("pauseDialog(Clone)"));
 		Frames(10);
-		int left = Sugar_SpawnPint.mynumber;
+		int left = Sugar_SpawnPint.sugarLeft;
 		PlayerLoop.Press(Find("touch"));
 		Assert.False(Touch.isdown);
 		Assert.Null(Find("myline"));
@@ -157,7 +157,7 @@ public class PlayTests : GameTest
 		Frames(20);
 		Click("play");
 		Frames(20);
-		Assert.Equal(left, Sugar_SpawnPint.mynumber);
+		Assert.Equal(left, Sugar_SpawnPint.sugarLeft);
 		Assert.True(Paused_ButtonClick.isgamePaused);
 		Frames(6);
 		Assert.False(Paused_ButtonClick.isgamePaused);
@@ -167,7 +167,7 @@ public class PlayTests : GameTest
 		Assert.NotNull(Find("myline"));
 		Assert.True(Find("music").GetComponent<AudioSource>().enabled);
 		Frames(20);
-		Assert.True(Sugar_SpawnPint.mynumber < left);
+		Assert.True(Sugar_SpawnPint.sugarLeft < left);
 
 		foreach (var (button, scene) in new[] { ("home", "HomePage"), ("replay", "playPage1") })
 		{
