@@ -19,28 +19,28 @@ public class ExitPageDialogueStop : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-	    if(ExitPage_ButtonClick.myint == 2){
+	    if(ExitPage_ButtonClick.dialogueState == 2){
 	      
 		  anim.speed = 1.0f;
 	    }
 	}
 
 	/// <summary>
-	/// Freezes the dialogue and sets myint to 1, which lets the exit buttons take a click.
+	/// Freezes the dialogue and sets dialogueState to 1, which lets the exit buttons take a click.
 	/// </summary>
 	public void exitDialogue_Middle(){
 	
 	  anim.speed = 0.0f; 
-	  ExitPage_ButtonClick.myint = 1;
+	  ExitPage_ButtonClick.dialogueState = 1;
 	
 	}
 	
 	/// <summary>
-	/// myint 3 makes the clicked button carry out its stored mode.
+	/// dialogueState 3 makes the clicked button carry out its stored mode.
 	/// </summary>
 	public void exitDialogue_Right(){
 	   
-	   ExitPage_ButtonClick.myint = 3;
+	   ExitPage_ButtonClick.dialogueState = 3;
 	}
 
 }

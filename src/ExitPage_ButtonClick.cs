@@ -5,7 +5,7 @@ public class ExitPage_ButtonClick : MonoBehaviour {
   /// <summary>
   /// Shared dialogue state: 1 accepts clicks, 2 resumes the animation, 3 runs the chosen action.
   /// </summary>
-  public static int myint;
+  public static int dialogueState;
   public enum myenum{yes,no,rateIt}
   public myenum select_Button;
   int mode;	
@@ -13,16 +13,16 @@ public class ExitPage_ButtonClick : MonoBehaviour {
    void OnMouseUp()
    {
      // Clicks are ignored until the dialogue has paused at state 1.
-     if(myint == 1){
+     if(dialogueState == 1){
 	   
 	    if(select_Button == myenum.yes){
 		   
-		    myint = 2;
+		    dialogueState = 2;
 			mode = 1;
 		}
 	    else if(select_Button == myenum.no){
 		   
-		    myint = 2;
+		    dialogueState = 2;
 			mode = 2;
 		}
 		else if(select_Button == myenum.rateIt){
@@ -38,7 +38,7 @@ public class ExitPage_ButtonClick : MonoBehaviour {
 	void Update () {
 		
 		// mode belongs to each button and starts at 0, so only the button that was clicked acts.
-		if(myint == 3){
+		if(dialogueState == 3){
 		 
 		  if(mode == 1)
 		  Application.Quit();

@@ -17,7 +17,7 @@ public class LevelCompleteDialogue : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	   if(LevelComplete_ButtonClick.myint == 2)
+	   if(LevelComplete_ButtonClick.dialogueState == 2)
 	   {
 	     
 		 anim.speed = 1.0f; 
@@ -26,21 +26,21 @@ public class LevelCompleteDialogue : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Freezes the animation and sets myint to 1 so the buttons accept a click. A click sets 2, and
-	/// Update then resumes the animation.
+	/// Freezes the animation and sets dialogueState to 1 so the buttons accept a click. A click sets 2,
+	/// and Update then resumes the animation.
 	/// </summary>
 	public void levelDialogueMiddle(){
 	   
-	   LevelComplete_ButtonClick.myint = 1;  
+	   LevelComplete_ButtonClick.dialogueState = 1;  
 	   anim.speed = 0.0f;  
 	}
 	
 	/// <summary>
-	/// myint 3 makes the clicked button load its scene.
+	/// dialogueState 3 makes the clicked button load its scene.
 	/// </summary>
 	public void levelDialogueRight(){
 	   
-	   LevelComplete_ButtonClick.myint = 3;   
+	   LevelComplete_ButtonClick.dialogueState = 3;   
 	}
 
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class LevelComplete_ButtonClick : MonoBehaviour {
 
-  public static int myint;	
+  public static int dialogueState;	
   public enum myenum{home,replay,next}
   public myenum select_Button;	
   int mode;
@@ -20,7 +20,7 @@ public class LevelComplete_ButtonClick : MonoBehaviour {
 	
 	void OnMouseUp()
 	{
-	    if(myint == 1){
+	    if(dialogueState == 1){
 
 		
 		    // Clears the stop flags before the next level is played.
@@ -29,7 +29,7 @@ public class LevelComplete_ButtonClick : MonoBehaviour {
 		    Yes_White.isstopcounting = false;
 		    Yes_Yellow.isstopcounting = false;
 		  
-		   myint = 2;
+		   dialogueState = 2;
 		  // Runs on every accepted click, whatever the button, and advances currentlevel.
 		  checkAutoSave();
 	      if(select_Button == myenum.home){
@@ -50,7 +50,7 @@ public class LevelComplete_ButtonClick : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-	    if(myint == 3){
+	    if(dialogueState == 3){
 		string level = "playPage";
 	      if(mode == 1){
 		    Application.LoadLevel("HomePage"); 

@@ -17,7 +17,7 @@ public class LevelFailDialogue : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	   if(LevelFail_ButtonClick.myint == 2)
+	   if(LevelFail_ButtonClick.dialogueState == 2)
 	   {
 	     
 		 anim.speed = 1.0f; 
@@ -26,20 +26,20 @@ public class LevelFailDialogue : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Freezes the animation and sets myint to 1 so the fail buttons accept a click.
+	/// Freezes the animation and sets dialogueState to 1 so the fail buttons accept a click.
 	/// </summary>
 	public void LevelFailDialogueMiddle(){
 	   
-	   LevelFail_ButtonClick.myint = 1;  
+	   LevelFail_ButtonClick.dialogueState = 1;  
 	   anim.speed = 0.0f;  
 	}
 	
 	/// <summary>
-	/// myint 3 makes the clicked button load its scene.
+	/// dialogueState 3 makes the clicked button load its scene.
 	/// </summary>
 	public void LevelFailDialogueRight(){
 	   
-	   LevelFail_ButtonClick.myint = 3;   
+	   LevelFail_ButtonClick.dialogueState = 3;   
 	}
 
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class LevelFail_ButtonClick : MonoBehaviour {
 
-  public static int myint;	
+  public static int dialogueState;	
   public enum myenum{level,home,play}
   public myenum select_Button;	
   int mode;
@@ -10,14 +10,14 @@ public class LevelFail_ButtonClick : MonoBehaviour {
 	void OnMouseUp()
 	{ DrawLine.showlineCounter = 250;
 	    // Unlike the completion screen, nothing advances currentlevel here.
-	    if(myint == 1){
+	    if(dialogueState == 1){
 		    // Clears the stop flags so the next attempt starts fresh.
 		    Yes_Blue.isstopcounting = false;
 		    Yes_Pink.isstopcounting = false;
 		    Yes_White.isstopcounting = false;
 		    Yes_Yellow.isstopcounting = false;
 		  
-		   myint = 2;
+		   dialogueState = 2;
 	      if(select_Button == myenum.level){
 		   
 		    mode = 1;
@@ -37,7 +37,7 @@ public class LevelFail_ButtonClick : MonoBehaviour {
 	void Update () {
 	
 	    // Only the clicked button has a non-zero mode, so only it loads a scene.
-	    if(myint == 3){
+	    if(dialogueState == 3){
 	      if(mode == 1){
 		    Application.LoadLevel("LevelPage"); 
 		   }

@@ -13,7 +13,7 @@ public class PauseDialogue : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	   if(PausedDialogue_ButtonClick.myint == 2)
+	   if(PausedDialogue_ButtonClick.dialogueState == 2)
 	   {
 	     
 		 anim.speed = 1.0f; 
@@ -22,11 +22,11 @@ public class PauseDialogue : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Freezes the animation and sets myint to 1 so the pause buttons accept a click.
+	/// Freezes the animation and sets dialogueState to 1 so the pause buttons accept a click.
 	/// </summary>
 	public void pauseDialogueMiddle(){
 	   
-	   PausedDialogue_ButtonClick.myint = 1;  
+	   PausedDialogue_ButtonClick.dialogueState = 1;  
 	   anim.speed = 0.0f;  
 	   
 	   
@@ -37,7 +37,7 @@ public class PauseDialogue : MonoBehaviour {
 	/// </summary>
 	public void pauseDialogueRight(){
 	   
-	   PausedDialogue_ButtonClick.myint = 3;   
+	   PausedDialogue_ButtonClick.dialogueState = 3;   
 	   Paused_ButtonClick.isgamePaused = false;
 	   Destroy(this.gameObject,0.1f);
 	   

@@ -6,7 +6,7 @@ public class PausedDialogue_ButtonClick : MonoBehaviour {
 	/// Shared gate: a click only counts while this is 1; clicking sets it to 2, and Update acts
 	/// only once it reaches 3.
 	/// </summary>
-	public static int myint;
+	public static int dialogueState;
 	private int mode;
 
 	public enum myenum
@@ -17,9 +17,9 @@ public class PausedDialogue_ButtonClick : MonoBehaviour {
 
 	void OnMouseUp()
 	{
-		if(myint == 1)
+		if(dialogueState == 1)
 		{
-			myint = 2;
+			dialogueState = 2;
 
 			if(select_Button == myenum.home)
 			{
@@ -55,7 +55,7 @@ public class PausedDialogue_ButtonClick : MonoBehaviour {
 	void Update()
 	{
 
-		if(myint == 3)
+		if(dialogueState == 3)
 		{
 			if(mode == 1)
 			{

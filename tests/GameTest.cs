@@ -19,7 +19,7 @@ public abstract class GameTest : IDisposable
 		Paused_ButtonClick.isgamePaused = false;
 		manager1.myflag = manager2.myflag = manager9.myflag = false;
 		Yes_Blue.isstopcounting = Yes_White.isstopcounting = Yes_Yellow.isstopcounting = Yes_Pink.isstopcounting = false;
-		ExitPage_ButtonClick.myint = LevelComplete_ButtonClick.myint = LevelFail_ButtonClick.myint = PausedDialogue_ButtonClick.myint = 0;
+		ExitPage_ButtonClick.dialogueState = LevelComplete_ButtonClick.dialogueState = LevelFail_ButtonClick.dialogueState = PausedDialogue_ButtonClick.dialogueState = 0;
 		levelNumber_Generator.clickCounter = 0;
 		loadLevel.currentlevel = 1;
 		DrawLine.showlineCounter = 250;
