@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class HomePage_SugarSpawn : MonoBehaviour {
     public GameObject sugar;
-    int x;
+    int frameCounter;
 	// Use this for initialization
 	void Start () {
 	
@@ -10,12 +10,12 @@ public class HomePage_SugarSpawn : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	    // Spawns once every seventh frame (x counts 1 to 7, then resets), so the rate follows the
-	    // frame rate.
-	    x++;
-	    if(x > 6){
+	    // Spawns once every seventh frame (frameCounter counts 1 to 7, then resets), so the rate
+	    // follows the frame rate.
+	    frameCounter++;
+	    if(frameCounter > 6){
           Instantiate(sugar, this.transform.position, Quaternion.identity);
-          x = 0;
+          frameCounter = 0;
          }
 	}
 }

@@ -129,13 +129,13 @@ public class Sugar_SpawnPint : MonoBehaviour {
 				{
 					// for spawning sugar every 0.1 seconds
 					flag=true;
-					StartCoroutine(xyz());
+					StartCoroutine(spawnSugar());
 				}
 			}
 		}
 	}
 
-	IEnumerator xyz()
+	IEnumerator spawnSugar()
 	{
 		// Pause is checked only before the wait, so one grain can still appear just after pausing.
 		yield return new WaitForSeconds(0.1f);
