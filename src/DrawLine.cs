@@ -11,7 +11,7 @@ public class DrawLine : MonoBehaviour {
     Vector3 mousePos;
     private Vector3 lastDotPosition;
     private bool lastPointExists;
-	private int initialupdate;
+	private int frameCounter;
 	public Material mat;
 	/// <summary>
 	/// Shared ink supply for the whole game: one unit per added vertex. It is static, so it
@@ -48,8 +48,8 @@ public class DrawLine : MonoBehaviour {
 			
 		// Samples input every second frame: the counter reaches 2, a point is taken, then it goes
 		// back to 0.
-		initialupdate++;
-		if(initialupdate > 1)
+		frameCounter++;
+		if(frameCounter > 1)
 		{
 			
         if (showlineCounter > 0)
@@ -57,13 +57,13 @@ public class DrawLine : MonoBehaviour {
 	        mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 			
 			// Setting a relative Z-Distance to the Camera's position so the created line allways is visible - no matter at which position the camera is.
-			Ray raycrash = Camera.main.ScreenPointToRay(Input.mousePosition);
+			Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 			// Moves along the mouse ray to the z = 0 plane. Example: origin z = -10, direction z =
 			// 1 gives a point 10 units along the ray. The ray's z direction must be non-zero.
-			Vector3 playerpos = (raycrash.origin - raycrash.direction / raycrash.direction.z * raycrash.origin.z);
+			Vector3 dotPosition = (ray.origin - ray.direction / ray.direction.z * ray.origin.z);
 			// A repeated position would give a zero-length collider.
-			if(playerpos!=lastDotPosition){
-            	MakeADot(playerpos);
+			if(dotPosition!=lastDotPosition){
+            	MakeADot(dotPosition);
 			}
             // Flattens the point onto z = 0 so the stored and rendered line lie in the same plane
             // as the colliders.
@@ -76,13 +76,13 @@ public class DrawLine : MonoBehaviour {
                 pointsList.Add(mousePos);
                 line.SetVertexCount(pointsList.Count);
             
-                line.SetPosition(pointsList.Count - 1, (Vector3)pointsList[pointsList.Count - 1]);
+                line.SetPosition(pointsList.Count - 1, pointsList[pointsList.Count - 1]);
 
                 showlineCounter--;
             }
         }
 
-			initialupdate = 0;
+			frameCounter = 0;
 		}
 			
 		}
