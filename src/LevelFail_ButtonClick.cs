@@ -45,9 +45,8 @@ public class LevelFail_ButtonClick : MonoBehaviour {
 		    Application.LoadLevel("HomePage");
 		  }
 		  else if(mode == 3){
-		    string level = "playPage";
 		    // currentlevel is unchanged, so this retries the same level.
-		    Application.LoadLevel(level+loadLevel.currentlevel);
+		    Application.LoadLevel("playPage"+loadLevel.currentlevel);
 		  }
 		}
 	   

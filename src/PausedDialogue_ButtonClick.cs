@@ -65,10 +65,9 @@ public class PausedDialogue_ButtonClick : MonoBehaviour {
 			else if(mode == 2)
 			{
 				//replay
-				string mylevel = "playPage";
 				// Scene name is "playPage" plus the level number, e.g. level 12 loads
 				// "playPage12".
-				Application.LoadLevel(mylevel+loadLevel.currentlevel);
+				Application.LoadLevel("playPage"+loadLevel.currentlevel);
 			}
 			else if(mode == 3)
 			{
