@@ -7,7 +7,7 @@ using System.Collections;
 public class Sugar_SpawnPint : MonoBehaviour {
 	
 	public GameObject sugar;
-	private bool flag;
+	private bool isspawning;
 
 	/// <summary>
 	/// Static grains left to pour. The counter display reads it, and it outlives scene loads.
@@ -123,12 +123,12 @@ public class Sugar_SpawnPint : MonoBehaviour {
 			// Pouring stops once the count reaches zero.
 			if(sugarLeft>0)
 			{
-				// flag keeps only one coroutine pending, so grains come at most once every 0.1 s,
+				// isspawning keeps only one coroutine pending, so grains come at most once every 0.1 s,
 				// whatever the fixed timestep.
-				if(!flag)
+				if(!isspawning)
 				{
 					// for spawning sugar every 0.1 seconds
-					flag=true;
+					isspawning=true;
 					StartCoroutine(spawnSugar());
 				}
 			}
@@ -156,6 +156,6 @@ public class Sugar_SpawnPint : MonoBehaviour {
 		// One per grain: 300 grains at level 1 take at least 30 seconds to reach 0.
 		sugarLeft--;
 		
-		flag=false;
+		isspawning=false;
 	}
 }
